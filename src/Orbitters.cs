@@ -4,6 +4,9 @@ public partial class Orbitters : MonoBehaviour
 {  
     public int gbCount = 500;  
     public int maxRadius = 200;  
+    public Material[] mats;
+    public Material trailMat;
+    public GameObject[] gb;
   
     void Awake()  
     {  
@@ -15,18 +18,15 @@ public partial class Orbitters : MonoBehaviour
         gb = CreateGb(gbCount, maxRadius);  
     }  
   
-    /// <summary>
-    /// The count and radius arguments only size the loop; positions use the maxRadius field, and
-    /// objects land in the gb field, so count must not exceed the length gb got in Awake.
-    /// </summary>
     public GameObject[] CreateGb(int count, int radius)  
     {  
         GameObject pref = GameObject.CreatePrimitive(PrimitiveType.Capsule);  
         pref.AddComponent<Rigidbody>().useGravity = false;  
+        gb = new GameObject[count];
         for (int k = 0; k < count; k++)  
         {  
             GameObject go = Object.Instantiate(pref);  
-            go.transform.position = transform.position + new Vector3(Random.Range(-maxRadius, maxRadius), Random.Range(-10, 10), Random.Range(-maxRadius, maxRadius));  
+            go.transform.position = transform.position + new Vector3(Random.Range(-radius, radius), Random.Range(-10, 10), Random.Range(-radius, radius));  
             go.transform.localScale *= Random.Range(0.5f, 1.0f);  
             go.GetComponent<Renderer>().material = mats[Random.Range(0, mats.Length)];  
             TrailRenderer line = go.AddComponent<TrailRenderer>();  
